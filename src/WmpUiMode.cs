@@ -1,0 +1,7 @@
+namespace JointVideoSound
+{
+    enum WmpUiMode
+    {
+        NONE //WMPプレーヤーコントロールを表示しない
+    }
+}
