@@ -86,6 +86,8 @@ namespace JointVideoSound
                 // コントローラの初期化
                 splash.ShowProgressMsgFormLoad(splashSleepTime, "アプリケーション初期化中........");
                 JointVideoSoundController.getInstance().init(this);
+                ITunesAPIFactory.getITunesApp().OnPlayerStopEvent += new iTunesLib._IiTunesEvents_OnPlayerStopEventEventHandler(OnPlayerStop_Event);
+                ITunesAPIFactory.getITunesApp().OnAboutToPromptUserToQuitEvent += new iTunesLib._IiTunesEvents_OnAboutToPromptUserToQuitEventEventHandler(OnAboutToPromptUserToQuitEvent);
 
                 splash.ShowProgressMsgFormLoad(splashSleepTime, "ライブラリ設定中........この処理は数分かかることがあります。");
                 JointVideoSoundController.getInstance().initSetInfo();

@@ -4,6 +4,8 @@ using log4net.Repository;
 using log4net.Appender;
 using log4net;
 
+[assembly: log4net.Config.XmlConfigurator(Watch = false)]
+
 namespace JointVideoSound
 {
     public class Loggers

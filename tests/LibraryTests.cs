@@ -1,0 +1,202 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JointVideoSound.Tests
+{
+    [Collection("MainWindow")]
+    public class LibraryTests
+    {
+        private readonly MainWindowFixture w;
+
+        public LibraryTests(MainWindowFixture fixture)
+        {
+            w = fixture;
+        }
+
+        private void SelectPlaylist(int row)
+        {
+            w.On(() => w.Form.dgvPlaylist.CurrentCell = w.Form.dgvPlaylist.Rows[row].Cells[2]);
+            w.Settle();
+        }
+
+        [Fact]
+        public void SelectingAPlaylistShowsItsTracksAndClearsTheSearch()
+        {
+            w.On(() => w.Form.tbSearch.Text = "Aoi");
+            SelectPlaylist(2);
+            Assert.Equal(new[] { "Morning Light", "Night Road" }, w.MusicRows());
+            Assert.Equal("", w.On(() => w.Form.tbSearch.Text));
+            Assert.Equal(2, ParameterConst.lastSelectedPlayListRow);
+            SelectPlaylist(0);
+            Assert.Equal(4, w.MusicRows().Count);
+        }
+
+        [Fact]
+        public void SearchMatchesNameArtistAlbumAndGenreOfTheSelectedPlaylist()
+        {
+            SelectPlaylist(0);
+            var search = w.Find<Button>("btSearch");
+            foreach (var expected in new[] { new[] { "Snow", "Silent Snow" }, new[] { "Kenji", "Night Road" }, new[] { "Highway", "Night Road" }, new[] { "Jazz", "Blue Rain" }, new[] { "nothing like it" }, new[] { "", "Morning Light", "Night Road", "Blue Rain", "Silent Snow" } })
+            {
+                w.On(() => { w.Form.tbSearch.Text = expected[0]; search.PerformClick(); });
+                Assert.Equal(expected.Skip(1), w.MusicRows());
+            }
+            SelectPlaylist(1);
+            w.On(() => { w.Form.tbSearch.Text = "Aoi"; search.PerformClick(); });
+            Assert.Equal(new[] { "Morning Light", "Blue Rain" }, w.MusicRows());
+            SelectPlaylist(0);
+        }
+
+        private void Drop(params string[] files)
+        {
+            var data = new DataObject(DataFormats.FileDrop, files);
+            w.Raise(w.Form.dgvMovieList, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+
+        private string[] Movies()
+        {
+            return w.On(() => w.Form.dgvMovieList.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).OrderBy(n => n).ToArray());
+        }
+
+        [Fact]
+        public void DroppedVideosAreCopiedAndListedAndDeleteRemovesThem()
+        {
+            string clip3 = Path.Combine(MainWindowFixture.Data, "clip3.avi");
+            string text = Path.Combine(Path.GetTempPath(), "notes.txt");
+            File.WriteAllText(text, "not a video");
+            var refused = MainWindowFixture.Answer(DialogResult.OK);
+            Drop(clip3, text);
+            Assert.True(refused.Result);
+            refused = MainWindowFixture.Answer(DialogResult.OK);
+            Drop(Path.Combine(MainWindowFixture.Data, "clip1.avi"));
+            Assert.True(refused.Result);
+            Assert.Equal(new[] { "clip1", "clip2" }, Movies());
+
+            Drop(clip3);
+            Assert.Equal(new[] { "clip1", "clip2", "clip3" }, Movies());
+            Assert.True(File.Exists(Path.Combine(ParameterConst.movieFullPath, "clip3.avi")));
+            Assert.True(w.On(() => w.Form.dgvMovieList.Rows.Cast<DataGridViewRow>().All(r => r.Cells[0].Value is System.Drawing.Bitmap)));
+
+            w.On(() => w.Form.dgvMovieList.CurrentCell = w.Form.dgvMovieList.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "clip3").Cells[1]);
+            var confirmed = MainWindowFixture.Answer(DialogResult.Yes);
+            w.Raise(w.Form.dgvMovieList, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Assert.True(confirmed.Result);
+            Assert.Equal(new[] { "clip1", "clip2" }, Movies());
+            Assert.False(File.Exists(Path.Combine(ParameterConst.movieFullPath, "clip3.avi")));
+        }
+
+        [Fact]
+        public void ImportAcceptsOnlyVideoExtensionsAndNewNames()
+        {
+            Assert.True(FileUtility.checkExtension(new[] { "a.wmv", "b.asf", "c.avi", "d.mp4" }));
+            Assert.False(FileUtility.checkExtension(new[] { "a.avi", "b.txt" }));
+            Assert.False(FileUtility.checkExtension(new[] { "a.AVI" }));
+            Assert.True(w.On(() => FileUtility.checkDuplicate(new[] { "/elsewhere/clip9.avi" })));
+            Assert.False(w.On(() => FileUtility.checkDuplicate(new[] { "/elsewhere/clip9.avi", "/elsewhere/clip2.mp4" })));
+        }
+
+        [Fact]
+        public void SettingsShowAndSaveTheCaptureFrameWithinOneTo500()
+        {
+            var shown = MainWindowFixture.When("SettingForm", form =>
+            {
+                var box = (TextBox)form.Controls.Find("tbCaptureFrame", true)[0];
+                Assert.Equal("10", box.Text);
+                var letter = new KeyPressEventArgs('a');
+                MainWindowFixture.Call(box, "OnKeyPress", letter);
+                Assert.True(letter.Handled);
+                var refused = MainWindowFixture.Answer(DialogResult.OK);
+                box.Text = "501";
+                ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
+                Assert.True(refused.Result);
+                box.Text = "20";
+                ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
+                // Under Mono the form stays open once its progress dialog has closed: the user closes it.
+                ((Button)form.Controls.Find("btCancel", true)[0]).PerformClick();
+            });
+            w.On(() => w.Find<ToolStripMenuItem>("SettingToolStripMenuItem").PerformClick());
+            Assert.True(shown.Result);
+            Assert.Equal(20, w.On(() => StatusDao.getInstance().selectMovieCaptureFrame()));
+            Assert.Equal(new[] { "clip1", "clip2" }, Movies());
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is SettingForm);
+        }
+
+        [Fact]
+        public void MovieSoundSwitchesTheMuteAndIsStored()
+        {
+            var item = w.Find<ToolStripMenuItem>("toolStripMenuItem2");
+            w.On(() => item.PerformClick());
+            Assert.False(w.On(() => w.Form.axWmp.settings.mute));
+            Assert.Equal(1, w.On(() => StatusDao.getInstance().selectMovieSound()));
+            w.On(() => item.PerformClick());
+            Assert.True(w.On(() => w.Form.axWmp.settings.mute));
+            Assert.Equal(0, w.On(() => StatusDao.getInstance().selectMovieSound()));
+        }
+
+        [Fact]
+        public void FullScreenDropsTheBorderAndMovieFullScreenNeedsPlayback()
+        {
+            var item = w.Find<ToolStripMenuItem>("FullScreenToolStripMenuItem");
+            w.On(() => item.PerformClick());
+            Assert.Equal(FormBorderStyle.None, w.On(() => w.Form.FormBorderStyle));
+            Assert.False(w.On(() => w.Form.menuStrip.Visible));
+            w.On(() => item.PerformClick());
+            Assert.Equal(FormBorderStyle.Sizable, w.On(() => w.Form.FormBorderStyle));
+            Assert.True(w.On(() => w.Form.menuStrip.Visible));
+
+            w.On(() => w.Form.axWmp.Ctlcontrols.stop());
+            w.Raise(w.Form, "OnKeyDown", new KeyEventArgs(Keys.F5));
+            Assert.False(w.On(() => w.Form.axWmp.fullScreen));
+            w.On(() => JVSAPIDirector.getInstance().PlayDoubleClick());
+            w.Raise(w.Form, "OnKeyDown", new KeyEventArgs(Keys.F5));
+            Assert.True(w.On(() => w.Form.axWmp.fullScreen));
+            w.Raise(w.Form.axWmp, "OnKeyDown", new KeyEventArgs(Keys.A));
+            Assert.False(w.On(() => w.Form.axWmp.fullScreen));
+        }
+
+        [Fact]
+        public void F3SwitchesTheStoredRepeat()
+        {
+            Assert.Equal(0, w.On(() => StatusDao.getInstance().selectRepeatStatus()));
+            w.Raise(w.Form, "OnKeyDown", new KeyEventArgs(Keys.F3));
+            Assert.Equal(1, w.On(() => StatusDao.getInstance().selectRepeatStatus()));
+            w.Raise(w.Form, "OnKeyDown", new KeyEventArgs(Keys.F3));
+            Assert.Equal(0, w.On(() => StatusDao.getInstance().selectRepeatStatus()));
+            w.On(() => StatusDao.getInstance().updateRepeatStatus(2));
+            Assert.Equal(0, w.On(() => StatusDao.getInstance().selectRepeatStatus()));
+        }
+
+        [Fact]
+        public void VersionOpensTheVersionDialog()
+        {
+            string shownText = null;
+            var shown = MainWindowFixture.When("VersionForm", form => { shownText = string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)); form.Close(); });
+            w.On(() => w.Find<ToolStripMenuItem>("versionToolStripMenuItem").PerformClick());
+            Assert.True(shown.Result);
+            Assert.Contains(ParameterConst.appName, shownText);
+        }
+
+        [Fact]
+        public void LogoutWithoutALicenceFileIsOnlyLogged()
+        {
+            var confirmed = MainWindowFixture.Answer(DialogResult.OK);
+            w.On(() => w.Find<ToolStripMenuItem>("logoutStripMenuItem").PerformClick());
+            Assert.True(confirmed.Result);
+            string log = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyMusic), "JointVideoSound", "JointVideoSound.log");
+            Assert.Contains("ライセンスファイルが存在しませんでした。", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void ITunesOwnPlaylistsAreLeftOut()
+        {
+            var dao = PlayListDao.getInstance();
+            foreach (string name in new[] { "ライブラリ", "ムービー", "テレビ番組", "Podcast", "ラジオ", "iTunes\u00A0U", "ブック", "App", "着信音" })
+            {
+                Assert.False(dao.checkPlayListName(name), name);
+            }
+            Assert.True(dao.checkPlayListName("Favorites"));
+        }
+    }
+}
