@@ -57,6 +57,7 @@ namespace JointVideoSound
         public void ShowProgressMsgFormLoad(int sleepTime, string message)
         {
             this.lbProgressMsg.Text = message;
+            Application.DoEvents();
             this.Refresh();
             Thread.Sleep(sleepTime);
         }

@@ -16,7 +16,7 @@ namespace JointVideoSound
         {
             InitializeComponent();
             this.lbAppName.Text = ParameterConst.appName;
-            this.lbVersion.Text = "Version " + Application.ProductVersion;
+            this.lbVersion.Text = "Version " + typeof(VersionForm).Assembly.GetName().Version;
         }
 
         private void InitializeComponent()

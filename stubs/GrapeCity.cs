@@ -64,13 +64,14 @@ namespace GrapeCity.Win.Bars
         }
     }
 
-    public class GcFunctionKey : ToolStrip
+    public class GcFunctionKey : ToolStrip, IMessageFilter
     {
-        private Form form;
+        private const int WM_KEYDOWN = 0x100;
 
         public GcFunctionKey()
         {
             FunctionKeyButtons = new FunctionKeyButtonCollection(this);
+            Application.AddMessageFilter(this);
         }
 
         public FunctionKeyButtonCollection FunctionKeyButtons { get; private set; }
@@ -86,25 +87,23 @@ namespace GrapeCity.Win.Bars
             }
         }
 
-        // The keys are caught on the form that holds the strip.
-        protected override void OnHandleCreated(EventArgs e)
+        // A key pressed anywhere on the form that holds the strip.
+        public bool PreFilterMessage(ref Message m)
         {
-            base.OnHandleCreated(e);
-            if (form != null) form.KeyDown -= FormKeyDown;
-            form = FindForm();
-            if (form != null) form.KeyDown += FormKeyDown;
-        }
-
-        private void FormKeyDown(object sender, KeyEventArgs e)
-        {
+            Control target = m.Msg == WM_KEYDOWN ? Control.FromChildHandle(m.HWnd) : null;
+            if (target == null || target.FindForm() != FindForm())
+            {
+                return false;
+            }
+            Keys key = (Keys)(int)m.WParam & Keys.KeyCode;
             foreach (FunctionKeyButton button in FunctionKeyButtons.All)
             {
-                if (button.FunctionKey == e.KeyCode)
+                if (button.FunctionKey == key)
                 {
-                    Raise(e.KeyCode);
-                    return;
+                    Raise(key);
                 }
             }
+            return false;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -147,22 +148,32 @@ namespace JointVideoSound.Tests
             Assert.True(w.On(() => w.Form.menuStrip.Visible));
 
             w.On(() => w.Form.axWmp.Ctlcontrols.stop());
-            w.Raise(w.Form, "OnKeyDown", new KeyEventArgs(Keys.F5));
+            PressKey(Keys.F5);
             Assert.False(w.On(() => w.Form.axWmp.fullScreen));
             w.On(() => JVSAPIDirector.getInstance().PlayDoubleClick());
-            w.Raise(w.Form, "OnKeyDown", new KeyEventArgs(Keys.F5));
+            PressKey(Keys.F5);
             Assert.True(w.On(() => w.Form.axWmp.fullScreen));
             w.Raise(w.Form.axWmp, "OnKeyDown", new KeyEventArgs(Keys.A));
             Assert.False(w.On(() => w.Form.axWmp.fullScreen));
+        }
+
+        /// <summary>Queues a key press for the music grid, as X delivers it to Mono's message loop.</summary>
+        private void PressKey(Keys key)
+        {
+            var assembly = typeof(Control).Assembly;
+            var msg = assembly.GetType("System.Windows.Forms.Msg");
+            var post = assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(System.IntPtr), msg, typeof(System.IntPtr), typeof(System.IntPtr) }, null);
+            w.On(() => post.Invoke(null, new object[] { w.Form.dgvMusicList.Handle, System.Enum.ToObject(msg, 0x100), (System.IntPtr)(int)key, System.IntPtr.Zero }));
+            w.Settle();
         }
 
         [Fact]
         public void F3SwitchesTheStoredRepeat()
         {
             Assert.Equal(0, w.On(() => StatusDao.getInstance().selectRepeatStatus()));
-            w.Raise(w.Form, "OnKeyDown", new KeyEventArgs(Keys.F3));
+            PressKey(Keys.F3);
             Assert.Equal(1, w.On(() => StatusDao.getInstance().selectRepeatStatus()));
-            w.Raise(w.Form, "OnKeyDown", new KeyEventArgs(Keys.F3));
+            PressKey(Keys.F3);
             Assert.Equal(0, w.On(() => StatusDao.getInstance().selectRepeatStatus()));
             w.On(() => StatusDao.getInstance().updateRepeatStatus(2));
             Assert.Equal(0, w.On(() => StatusDao.getInstance().selectRepeatStatus()));
