@@ -248,10 +248,11 @@ namespace iTunesLib
                 heldPosition = 0;
                 clock.Reset();
             }
+            // iTunes delivers its events on another thread, after the call has returned.
             var handler = Stopped;
             if (handler != null)
             {
-                handler(stopped);
+                ThreadPool.QueueUserWorkItem(delegate { handler(stopped); });
             }
         }
 
