@@ -24,25 +24,33 @@ namespace WMPLib
     {
         private readonly Stopwatch clock = new Stopwatch();
         private double heldPosition;
-        internal double Duration;
-        internal WMPPlayState State = WMPPlayState.wmppsUndefined;
+        private WMPPlayState state = WMPPlayState.wmppsUndefined;
+        internal readonly IWMPMedia Media = new IWMPMedia();
+
+        // Playing ends by itself at the media's end.
+        internal WMPPlayState State
+        {
+            get
+            {
+                if (state == WMPPlayState.wmppsPlaying && heldPosition + clock.Elapsed.TotalSeconds >= Media.duration)
+                {
+                    clock.Reset();
+                    heldPosition = Media.duration;
+                    state = WMPPlayState.wmppsMediaEnded;
+                }
+                return state;
+            }
+        }
 
         public double currentPosition
         {
             get
             {
-                double position = heldPosition + clock.Elapsed.TotalSeconds;
-                if (State == WMPPlayState.wmppsPlaying && position >= Duration)
-                {
-                    clock.Reset();
-                    heldPosition = Duration;
-                    State = WMPPlayState.wmppsMediaEnded;
-                }
-                return Math.Min(position, Duration);
+                return State == WMPPlayState.wmppsPlaying ? heldPosition + clock.Elapsed.TotalSeconds : heldPosition;
             }
             set
             {
-                heldPosition = Math.Max(0, Math.Min(value, Duration));
+                heldPosition = Math.Max(0, Math.Min(value, Media.duration));
                 if (State == WMPPlayState.wmppsPlaying) clock.Restart(); else clock.Reset();
             }
         }
@@ -50,8 +58,8 @@ namespace WMPLib
         public void play()
         {
             if (State == WMPPlayState.wmppsUndefined) return;
-            if (State == WMPPlayState.wmppsMediaEnded) heldPosition = 0;
-            State = WMPPlayState.wmppsPlaying;
+            if (state == WMPPlayState.wmppsMediaEnded) heldPosition = 0;
+            state = WMPPlayState.wmppsPlaying;
             clock.Start();
         }
 
@@ -60,7 +68,7 @@ namespace WMPLib
             if (State != WMPPlayState.wmppsPlaying) return;
             heldPosition = currentPosition;
             clock.Reset();
-            State = WMPPlayState.wmppsPaused;
+            state = WMPPlayState.wmppsPaused;
         }
 
         public void stop()
@@ -68,15 +76,15 @@ namespace WMPLib
             if (State == WMPPlayState.wmppsUndefined) return;
             heldPosition = 0;
             clock.Reset();
-            State = WMPPlayState.wmppsStopped;
+            state = WMPPlayState.wmppsStopped;
         }
 
         internal void Load(double duration)
         {
-            Duration = duration;
+            Media.duration = duration;
             heldPosition = 0;
             clock.Reset();
-            State = WMPPlayState.wmppsStopped;
+            state = WMPPlayState.wmppsStopped;
         }
     }
 }
@@ -99,7 +107,6 @@ namespace AxWMPLib
     public class AxWindowsMediaPlayer : Control, ISupportInitialize
     {
         private string url = "";
-        private readonly WMPLib.IWMPMedia media = new WMPLib.IWMPMedia();
 
         public AxWindowsMediaPlayer()
         {
@@ -114,7 +121,7 @@ namespace AxWMPLib
         public AxHost.State OcxState { get; set; }
         public WMPLib.IWMPControls Ctlcontrols { get; private set; }
         public WMPLib.IWMPSettings settings { get; private set; }
-        public WMPLib.IWMPMedia currentMedia { get { return media; } }
+        public WMPLib.IWMPMedia currentMedia { get { return Ctlcontrols.Media; } }
         public string uiMode { get; set; }
         public bool fullScreen { get; set; }
 
@@ -124,14 +131,13 @@ namespace AxWMPLib
             set
             {
                 url = value;
-                media.duration = ReadDuration(value);
-                Ctlcontrols.Load(media.duration);
+                Ctlcontrols.Load(ReadDuration(value));
             }
         }
 
         public WMPLib.WMPPlayState playState
         {
-            get { double unused = Ctlcontrols.currentPosition; return Ctlcontrols.State; }
+            get { return Ctlcontrols.State; }
         }
 
         // The Japanese player's status words.
