@@ -56,11 +56,6 @@ namespace JointVideoSound.Tests
             w.Raise(w.Form.dgvMovieList, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
         }
 
-        private string[] Movies()
-        {
-            return w.On(() => w.Form.dgvMovieList.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).OrderBy(n => n).ToArray());
-        }
-
         [Fact]
         public void DroppedVideosAreCopiedAndListedAndDeleteRemovesThem()
         {
@@ -73,10 +68,10 @@ namespace JointVideoSound.Tests
             refused = MainWindowFixture.Answer(DialogResult.OK);
             Drop(Path.Combine(MainWindowFixture.Data, "clip1.avi"));
             Assert.True(refused.Result);
-            Assert.Equal(new[] { "clip1", "clip2" }, Movies());
+            Assert.Equal(new[] { "clip1", "clip2" }, w.Movies());
 
             Drop(clip3);
-            Assert.Equal(new[] { "clip1", "clip2", "clip3" }, Movies());
+            Assert.Equal(new[] { "clip1", "clip2", "clip3" }, w.Movies());
             Assert.True(File.Exists(Path.Combine(ParameterConst.movieFullPath, "clip3.avi")));
             Assert.True(w.On(() => w.Form.dgvMovieList.Rows.Cast<DataGridViewRow>().All(r => r.Cells[0].Value is System.Drawing.Bitmap)));
 
@@ -84,7 +79,7 @@ namespace JointVideoSound.Tests
             var confirmed = MainWindowFixture.Answer(DialogResult.Yes);
             w.Raise(w.Form.dgvMovieList, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.True(confirmed.Result);
-            Assert.Equal(new[] { "clip1", "clip2" }, Movies());
+            Assert.Equal(new[] { "clip1", "clip2" }, w.Movies());
             Assert.False(File.Exists(Path.Combine(ParameterConst.movieFullPath, "clip3.avi")));
         }
 
@@ -120,7 +115,7 @@ namespace JointVideoSound.Tests
             w.On(() => w.Find<ToolStripMenuItem>("SettingToolStripMenuItem").PerformClick());
             Assert.True(shown.Result);
             Assert.Equal(20, w.On(() => StatusDao.getInstance().selectMovieCaptureFrame()));
-            Assert.Equal(new[] { "clip1", "clip2" }, Movies());
+            Assert.Equal(new[] { "clip1", "clip2" }, w.Movies());
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is SettingForm);
         }
 

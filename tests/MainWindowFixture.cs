@@ -147,6 +147,11 @@ namespace JointVideoSound.Tests
             }
         }
 
+        public string[] Movies()
+        {
+            return On(() => Form.dgvMovieList.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).OrderBy(n => n).ToArray());
+        }
+
         public List<string> MusicRows()
         {
             return On(() => Form.dgvMusicList.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)).ToList());

@@ -26,7 +26,7 @@ namespace JointVideoSound.Tests
             Assert.Equal(new[] { "1|Morning Light|0:07|Aoi|First Album|Pop|3|0", "3|Blue Rain|0:09|Aoi|First Album|Jazz|0|0" }, w.Query("select * from '00003' order by id"));
             Assert.Equal(5, w.Query("select id from MusicInfo").Count);
             Assert.Equal(new[] { "ミュージック", "Favorites", "Drive" }, w.On(() => w.Form.dgvPlaylist.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToArray()));
-            Assert.Equal(new[] { "clip1", "clip2" }, w.On(() => w.Form.dgvMovieList.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).OrderBy(n => n).ToArray()));
+            Assert.Equal(new[] { "clip1", "clip2" }, w.Movies());
             Assert.True(w.On(() => w.Form.dgvMovieList.Rows[0].Cells[0].Value is System.Drawing.Bitmap));
             Assert.Equal(100, w.On(() => w.Form.tbVolume.Value));
             Assert.True(w.On(() => w.Form.axWmp.settings.mute && !w.Form.toolStripMenuItem2.Checked));
