@@ -126,8 +126,8 @@ namespace JointVideoSound
                 // In finally so both forms close even when hiding the cancel button throws.
                 if (this.gFrmNwDing != null)
                 {
-                    this.Close();
                     this.gFrmNwDing.Close();
+                    this.Close();
                 }
             }
         }

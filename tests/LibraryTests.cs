@@ -96,7 +96,7 @@ namespace JointVideoSound.Tests
         [Fact]
         public void SettingsShowAndSaveTheCaptureFrameWithinOneTo500()
         {
-            var shown = MainWindowFixture.When("SettingForm", form =>
+            Assert.True(Settings(form =>
             {
                 var box = (TextBox)form.Controls.Find("tbCaptureFrame", true)[0];
                 Assert.Equal("10", box.Text);
@@ -109,14 +109,29 @@ namespace JointVideoSound.Tests
                 Assert.True(refused.Result);
                 box.Text = "20";
                 ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
-                // Under Mono the form stays open once its progress dialog has closed: the user closes it.
-                ((Button)form.Controls.Find("btCancel", true)[0]).PerformClick();
-            });
-            w.On(() => w.Find<ToolStripMenuItem>("SettingToolStripMenuItem").PerformClick());
-            Assert.True(shown.Result);
+            }), "the settings dialog stayed open after OK");
             Assert.Equal(20, w.On(() => StatusDao.getInstance().selectMovieCaptureFrame()));
             Assert.Equal(new[] { "clip1", "clip2" }, w.Movies());
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is SettingForm);
+            Assert.True(Settings(form =>
+            {
+                var box = (TextBox)form.Controls.Find("tbCaptureFrame", true)[0];
+                box.Text = "30";
+                MainWindowFixture.Call(box, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            }), "the settings dialog stayed open after Enter");
+            Assert.Equal(30, w.On(() => StatusDao.getInstance().selectMovieCaptureFrame()));
+        }
+
+        /// <summary>Opens Edit → Setting, acts on the dialog and tells whether it then closed by itself.</summary>
+        private bool Settings(System.Action<Form> act)
+        {
+            var shown = MainWindowFixture.When("SettingForm", act);
+            w.Form.BeginInvoke((System.Action)(() => w.Find<ToolStripMenuItem>("SettingToolStripMenuItem").PerformClick()));
+            Assert.True(shown.Result);
+            for (int i = 0; i < 100 && w.On(() => Application.OpenForms.OfType<SettingForm>().Any()); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            return !w.On(() => Application.OpenForms.OfType<SettingForm>().Any());
         }
 
         [Fact]
