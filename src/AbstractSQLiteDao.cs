@@ -30,7 +30,7 @@ namespace JointVideoSound
         public List<string> selectSqlite_Master()
         {
             List<string> tablename = new List<string>();
-            string sql = @"select name from sqlite_master where type= 'table' order by name;'";
+            string sql = @"select name from sqlite_master where type= 'table' order by name;";
             command = new SQLiteCommand(sql, DBFactory.Conn);
             // The reader is opened outside the try, so an error here is thrown to the caller
             // rather than logged.
@@ -66,8 +66,8 @@ namespace JointVideoSound
         {
             try
             {
-                // Explicit begin/commit wraps the drop; if the drop fails, the commit is skipped
-                // and the transaction stays open.
+                // Explicit begin/commit wraps the drop; if the drop fails, the catch rolls the
+                // transaction back and passes the error on to the caller.
                 command = new SQLiteCommand("begin", DBFactory.Conn);
                 command.ExecuteNonQuery();
                 // Doubling single quotes keeps a name containing ' inside the quoted identifier;
@@ -81,6 +81,12 @@ namespace JointVideoSound
             catch (Exception e)
             {
                 Loggers.Logger.Error(e);
+                if (!DBFactory.Conn.AutoCommit)
+                {
+                    command = new SQLiteCommand("rollback", DBFactory.Conn);
+                    command.ExecuteNonQuery();
+                }
+                throw;
             }
         }
     }

@@ -129,9 +129,12 @@ namespace JointVideoSound
                     {
                         Loggers.Logger.Debug(reader[MusicInfoColumnName.iscurrent.ToString()]);
                         // Clears the icon at the previously remembered row before marking this
-                        // one. If the stored MusicRow is now beyond the rows added so far, the
-                        // indexer throws and loading stops.
-                        MainManager.JointVideoSound.dgvMusicList.Rows[JVSAPICurrentProperty.MusicRow].Cells[0].Value = null;
+                        // one, when that row is among the rows added so far; a MusicRow from an
+                        // earlier or differently sorted list may lie beyond them.
+                        if (JVSAPICurrentProperty.MusicRow < MainManager.JointVideoSound.dgvMusicList.RowCount)
+                        {
+                            MainManager.JointVideoSound.dgvMusicList.Rows[JVSAPICurrentProperty.MusicRow].Cells[0].Value = null;
+                        }
                         MainManager.JointVideoSound.dgvMusicList.Rows[iCounter].Cells[0].Value = Resources.volume_on_none_select;
                         // Remembers the marked row so the next load, or a change of track, can
                         // clear its icon.
@@ -199,7 +202,10 @@ namespace JointVideoSound
                     if (reader[MusicInfoColumnName.iscurrent.ToString()].ToString().Equals("1"))
                     {
                         Loggers.Logger.Debug(reader[MusicInfoColumnName.iscurrent.ToString()]);
-                        MainManager.JointVideoSound.dgvMusicList.Rows[JVSAPICurrentProperty.MusicRow].Cells[0].Value = null;
+                        if (JVSAPICurrentProperty.MusicRow < MainManager.JointVideoSound.dgvMusicList.RowCount)
+                        {
+                            MainManager.JointVideoSound.dgvMusicList.Rows[JVSAPICurrentProperty.MusicRow].Cells[0].Value = null;
+                        }
                         MainManager.JointVideoSound.dgvMusicList.Rows[iCounter].Cells[0].Value = Resources.volume_on_none_select;
                         JVSAPICurrentProperty.MusicRow = iCounter;
                     }
@@ -278,7 +284,10 @@ namespace JointVideoSound
                     if (reader[MusicInfoColumnName.iscurrent.ToString()].ToString().Equals("1"))
                     {
                         Loggers.Logger.Debug(reader[MusicInfoColumnName.iscurrent.ToString()]);
-                        MainManager.JointVideoSound.dgvMusicList.Rows[JVSAPICurrentProperty.MusicRow].Cells[0].Value = null;
+                        if (JVSAPICurrentProperty.MusicRow < MainManager.JointVideoSound.dgvMusicList.RowCount)
+                        {
+                            MainManager.JointVideoSound.dgvMusicList.Rows[JVSAPICurrentProperty.MusicRow].Cells[0].Value = null;
+                        }
                         MainManager.JointVideoSound.dgvMusicList.Rows[iCounter].Cells[0].Value = Resources.volume_on_none_select;
                         JVSAPICurrentProperty.MusicRow = iCounter;
                     }
@@ -514,8 +523,7 @@ namespace JointVideoSound
 
         /// <summary>
         /// Returns the id of the row with iscurrent = 1, or null when there is none. If several
-        /// rows match, the last one read wins. GetString on the INTEGER id may throw; the error is
-        /// logged and null is returned.
+        /// rows match, the last one read wins. A read error is logged and null is returned.
         /// </summary>
         public String getCurrentId()
         {
@@ -527,7 +535,7 @@ namespace JointVideoSound
 
                 while (reader.Read())
                 {
-                    id = reader.GetString(0);
+                    id = reader.GetInt32(0).ToString();
                 }
             }
             catch (Exception e)

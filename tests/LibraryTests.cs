@@ -32,6 +32,16 @@ namespace JointVideoSound.Tests
             Assert.Equal(2, ParameterConst.lastSelectedPlayListRow);
             SelectPlaylist(0);
             Assert.Equal(4, w.MusicRows().Count);
+
+            // Played from the list sorted by name (Night Road: row 2 there, row 1 in the playlist),
+            // the playlist shown again lists all its tracks and marks the played one.
+            w.On(() => w.Form.dgvMusicList.Sort(w.Form.dgvMusicList.Columns["MusicTitle"], System.ComponentModel.ListSortDirection.Ascending));
+            w.On(() => w.Form.dgvMusicList.CurrentCell = w.Form.dgvMusicList.Rows[2].Cells[2]);
+            w.Raise(w.Form.dgvMusicList, "OnDoubleClick", System.EventArgs.Empty);
+            SelectPlaylist(1);
+            SelectPlaylist(0);
+            Assert.Equal(new[] { "Morning Light", "Night Road", "Blue Rain", "Silent Snow" }, w.MusicRows());
+            Assert.NotNull(w.On(() => w.Form.dgvMusicList.Rows[1].Cells[0].Value));
         }
 
         [Fact]

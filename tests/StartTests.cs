@@ -49,6 +49,11 @@ namespace JointVideoSound.Tests
                 Assert.Equal("Morning Light,Green Field", new SQLiteCommand("select group_concat(name) from '00002'", conn).ExecuteScalar());
                 Assert.Equal("Morning Light,Green Field", new SQLiteCommand("select group_concat(name) from MusicInfo", conn).ExecuteScalar());
             }
+
+            // A drop that fails is rolled back, so the next drop still runs.
+            w.Query("create table Scratch (id)");
+            w.On(() => { DBDirector.getInstance().dropTable("sqlite_master"); DBDirector.getInstance().dropTable("Scratch"); });
+            Assert.Empty(w.Query("select name from sqlite_master where name = 'Scratch'"));
         }
 
         [Fact]
