@@ -67,7 +67,15 @@ namespace JointVideoSound
         public static void iPlayPause()
         {
             ITunesAPIFactory.getITunesApp().PlayPause();
-            MainManager.JointVideoSound.axWmp.Ctlcontrols.play();
+            // The video follows the state the toggle left iTunes in.
+            if (ITunesAPIFactory.getITunesApp().PlayerState == ITPlayerState.ITPlayerStatePlaying)
+            {
+                MainManager.JointVideoSound.axWmp.Ctlcontrols.play();
+            }
+            else
+            {
+                MainManager.JointVideoSound.axWmp.Ctlcontrols.pause();
+            }
         }
 
         /// <summary>
@@ -75,10 +83,9 @@ namespace JointVideoSound
         /// </summary>
         public static void iForward()
         {
-            // Guards against moving past the list end; at the last row this holds only when
-            // RowCount equals MusicRow plus one plus spare rows, so the index on the next line is
-            // read only inside it.
-            if (MainManager.JointVideoSound.dgvMusicList.RowCount >= JVSAPICurrentProperty.MusicRow + 1)
+            // Guards against moving past the list end: row MusicRow plus one must exist, so the
+            // index on the next line is read only inside it.
+            if (MainManager.JointVideoSound.dgvMusicList.RowCount > JVSAPICurrentProperty.MusicRow + 1)
             {
                 //現在選択された行をイコライザ画像を外す
                 MainManager.JointVideoSound.dgvMusicList.Rows[JVSAPICurrentProperty.MusicRow].Cells[0].Value = null;
@@ -122,9 +129,9 @@ namespace JointVideoSound
         public static void iBackTrack()
         {
             
-            // With MusicRow at 0 this still passes, so the row minus one branch below can index
-            // row minus one.
-            if (MainManager.JointVideoSound.dgvMusicList.RowCount >= JVSAPICurrentProperty.MusicRow - 1)
+            // Row MusicRow and the row above it must exist, so the row minus one branch below
+            // never indexes before the first row.
+            if (JVSAPICurrentProperty.MusicRow >= 1 && MainManager.JointVideoSound.dgvMusicList.RowCount > JVSAPICurrentProperty.MusicRow)
             {
                 //曲再生開始から3秒以上経てば、先頭から再生
                 if (ITunesAPIFactory.getITunesApp().PlayerPosition > 3)

@@ -165,11 +165,11 @@ namespace JointVideoSound
             }
             MainManager.JointVideoSound.axWmp.Ctlcontrols.play();
             
-            // Polls every 10 ms until the player status text equals the Japanese playing label; if
-            // playback never starts this loop never ends and blocks the UI thread.
-            while(true)
+            // Polls every 10 ms, for at most 10 seconds, until the player reports that it plays;
+            // the play state does not depend on the language of the player's status text.
+            for (int i = 0; i < 1000; i++)
             {
-                if (MainManager.JointVideoSound.axWmp.status.Equals("再生中"))
+                if (MainManager.JointVideoSound.axWmp.playState == WMPLib.WMPPlayState.wmppsPlaying)
                 {
                     // duration is in seconds as a double; the cast drops the fraction, e.g. 93.7
                     // becomes 93.
@@ -181,7 +181,9 @@ namespace JointVideoSound
                 }
                 System.Threading.Thread.Sleep(10);
             }
-
+            // The media never started: its length is unknown, and dto.Time is left as it was.
+            MainManager.JointVideoSound.axWmp.Ctlcontrols.stop();
+            return 0;
         }
 
     }

@@ -55,12 +55,11 @@ namespace JointVideoSound
             // splitter distance of 1548.
             packageDisplayWitdth = Displaywidth - 372;
             MainManager.JointVideoSound.spUpper.SplitterDistance = (int)packageDisplayWitdth;
-            // The height is taken from the full primary screen bounds, not the working area used
-            // for the width, so the taskbar is counted here and another monitor's height is
-            // ignored.
-            packageDislayHeight = Screen.PrimaryScreen.Bounds.Height;
+            // The height is taken from the same working area as the width, so the taskbar is left
+            // out and the form's own monitor gives its height.
+            packageDislayHeight = workingArea.Height;
             // 102 pixels are taken off, the rest halved and enlarged by 10%. Example: a 1080-pixel
-            // screen gives (1080 - 102) / 2 * 1.1 = 537.9, truncated to 537.
+            // working area gives (1080 - 102) / 2 * 1.1 = 537.9, truncated to 537.
             packageDislayHeight = (packageDislayHeight - 102) / 2 * 1.1;
             MainManager.JointVideoSound.spBase.SplitterDistance = (int)packageDislayHeight;
             MainManager.JointVideoSound.spLower.Panel1.BackColor = LayoutProperty.SpLowerPanel1BackColor;

@@ -37,16 +37,17 @@ namespace JointVideoSound
         }
 
         /// <summary>
-        /// Valid range is 1 to 500. The key filter and MaxLength 3 keep the text to at most three
-        /// digits, so 0 and 501 to 999 are the values rejected here; "007" parses to 7. Empty text
-        /// makes int.Parse throw, and the catch below only logs it.
+        /// Valid range is 1 to 500. The key filter and MaxLength 3 keep typed text to at most three
+        /// digits, so 0 and 501 to 999 are rejected here, as is a negative number pasted past the
+        /// filter; "007" parses to 7. Empty text makes int.Parse throw, and the catch below only
+        /// logs it.
         /// </summary>
         private void btOK_Click(object sender, EventArgs e)
         {
             try
             {
                 this.frame = int.Parse(this.tbCaptureFrame.Text);
-                if (this.frame == 0 || this.frame > 500)
+                if (this.frame < 1 || this.frame > 500)
                 {
                     this.result = MessageBox.Show("1~500までの間を指定してください。" + Environment.NewLine + Environment.NewLine, "Joint Video Sound", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -82,7 +83,7 @@ namespace JointVideoSound
                 if (e.KeyCode == Keys.Return)
                 {
                     this.frame = int.Parse(this.tbCaptureFrame.Text);
-                    if (this.frame == 0 || this.frame > 500)
+                    if (this.frame < 1 || this.frame > 500)
                     {
                         this.result = MessageBox.Show("1~500までの間を指定してください。" + Environment.NewLine + Environment.NewLine, "Joint Video Sound", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -100,12 +101,13 @@ namespace JointVideoSound
         }
 
         /// <summary>
-        /// Saves the text that passed the range check, then runs the reload on the main form's
-        /// thread; Invoke blocks until it finishes, so completion always follows the reload.
+        /// Saves the frame count that passed the range check (read on the UI thread before the
+        /// worker started), then runs the reload on the main form's thread; Invoke blocks until it
+        /// finishes, so completion always follows the reload.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            StatusDirector.getInstance().updateMovieCaptureFrame(this.tbCaptureFrame.Text);
+            StatusDirector.getInstance().updateMovieCaptureFrame(this.frame.ToString());
 
             MainManager.JointVideoSound.Invoke(new viewMovieFileInfoDelegete(viewMovieFileInfo));
 
@@ -115,6 +117,11 @@ namespace JointVideoSound
         {
             try
             {
+                if (e.Error != null)
+                {
+                    Loggers.Logger.Error(e.Error);
+                    MessageBox.Show("動画情報のリロード中にエラーが発生しました。" + Environment.NewLine + Environment.NewLine, "Joint Video Sound", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 this.gFrmNwDing.FormSet_CancelButtonVisible(false);
             }
             catch (System.Exception ex)

@@ -12,12 +12,12 @@ namespace JointVideoSound
         public static String MinToTime(int min)
         {
             int length = 0;
-            // 3600 seconds or more lose the hour part: 3725 gives "01:02:05" and returns "02:05".
+            // An hour or more keeps the hour part: 3725 gives "01:02:05"; less gives "mm:ss".
             TimeSpan ts = new TimeSpan(0, 0, min);
             String str = ts.ToString();
             length = str.Length;
             // Kept for short strings, though TimeSpan output is always at least 8 characters here.
-            if (length < 4)
+            if (length < 4 || ts.TotalHours >= 1)
             {
                 return str;
             }
@@ -39,7 +39,7 @@ namespace JointVideoSound
             TimeSpan ts = new TimeSpan(0, 0, currentMin);
             String str = ts.ToString();
             length = str.Length;
-            if (length < 4)
+            if (length < 4 || ts.TotalHours >= 1)
             {
                 return str;
             }

@@ -43,6 +43,13 @@ namespace JointVideoSound.Tests
             Assert.Equal(ITPlayerState.ITPlayerStatePlaying, iTunes.PlayerState);
             Assert.Equal(WMPPlayState.wmppsPlaying, w.On(() => w.Form.axWmp.playState));
             Assert.Equal(2, JVSAPIStatus.PlayStatus);
+
+            // Paused here, then resumed in iTunes itself: ▶ toggles iTunes to paused, and the video follows it.
+            w.On(() => w.Form.gbtPlay.PerformClick());
+            iTunes.PlayPause();
+            w.On(() => w.Form.gbtPlay.PerformClick());
+            Assert.Equal(ITPlayerState.ITPlayerStateStopped, iTunes.PlayerState);
+            Assert.Equal(WMPPlayState.wmppsPaused, w.On(() => w.Form.axWmp.playState));
         }
 
         [Fact]
@@ -160,7 +167,8 @@ namespace JointVideoSound.Tests
         {
             Assert.Equal("00:00", TimeUtility.MinToTime(0));
             Assert.Equal("02:05", TimeUtility.MinToTime(125));
-            Assert.Equal("02:05", TimeUtility.MinToTime(3725));
+            Assert.Equal("01:02:05", TimeUtility.MinToTime(3725));
+            Assert.Equal("01:00:00", TimeUtility.MinToTime(3600.5));
             Assert.Equal("00:59", TimeUtility.MinToTime(59.9));
         }
     }
