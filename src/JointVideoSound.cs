@@ -717,10 +717,10 @@ namespace JointVideoSound
                         //複数行選択時にエラーになりました。を出さないように追加
                         MainManager.JointVideoSound.dgvMovieList.AllowUserToDeleteRows = true;
 
-                        // Cell 1 of the selected row is the Title column. Its value is the key
+                        // Cell 2 of the selected row holds the file path. Its value is the key
                         // passed to the file removal. The row removed is the current row, and
                         // MultiSelect is off for this grid.
-                        MovieFileDirector.remove(dgvMovieList.SelectedCells[1].Value.ToString());
+                        MovieFileDirector.remove(dgvMovieList.SelectedCells[2].Value.ToString());
                         MainManager.JointVideoSound.dgvMovieList.Rows.RemoveAt(MainManager.JointVideoSound.dgvMovieList.CurrentRow.Index);
                         
                         //処理終了後、エラーになりました。を出さないように
@@ -749,7 +749,7 @@ namespace JointVideoSound
                 {
                         // The key is the same as in the Delete-key path, but deleting rows is not
                         // switched on here around RemoveAt.
-                        MovieFileDirector.remove(dgvMovieList.SelectedCells[1].Value.ToString());
+                        MovieFileDirector.remove(dgvMovieList.SelectedCells[2].Value.ToString());
                         MainManager.JointVideoSound.dgvMovieList.Rows.RemoveAt(MainManager.JointVideoSound.dgvMovieList.CurrentRow.Index);
                 }
             }

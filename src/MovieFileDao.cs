@@ -53,20 +53,29 @@ namespace JointVideoSound
         /// </summary>
         public void Clear()
         {
+            // The grid rows are cleared before this, so the thumbnails are no longer shown.
+            foreach (MovieDto dto in MovieFileFactory.getInstance().Array)
+            {
+                if (dto.Bitmap != null)
+                {
+                    dto.Bitmap.Dispose();
+                }
+            }
             MovieFileFactory.getInstance().Array.Clear();
         }
 
         /// <summary>
-        /// 拡張子を除いたファイル名がvalueと一致するオブジェクトをListから除外し、動画ファイルを削除します
+        /// ファイルパスがvalueと一致するオブジェクトをListから除外し、動画ファイルを削除します
         /// </summary>
         /// <param name="value"></param>
         public void remove(String value)
         {
-            // Walks backwards so removing an item does not shift the indexes still to be visited;
-            // every match is removed, not just the first.
+            // Walks backwards so removing an item does not shift the indexes still to be visited.
+            // The path is compared, so a video that only shares the name without its extension
+            // stays.
             for (int i = MovieFileFactory.getInstance().Array.Count - 1; i >= 0; i--)
             {
-                if (value.Equals(MovieFileFactory.getInstance().Array[i].FileNameWithoutExtention))
+                if (value.Equals(MovieFileFactory.getInstance().Array[i].FilePath))
                 {
                     filepath = MovieFileFactory.getInstance().Array[i].FilePath;
                     MovieFileFactory.getInstance().Array.Remove(MovieFileFactory.getInstance().Array[i]);

@@ -209,6 +209,7 @@ namespace JointVideoSound
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
             g.DrawImage(image, 0, 0, resizeImage.Width, resizeImage.Height);
+            g.Dispose();
 
             return resizeImage;
         }
@@ -266,10 +267,14 @@ namespace JointVideoSound
                 // time.
                 detector.CurrentTimeFormat = MediaDetector.TimeFormat.Frame;
                 //ビットマップイメージに変換
-                Bitmap image = new Bitmap(detector.GetBitmap(StatusDirector.getInstance().selectMovieCaptureFrame()));
-                //リサイズ
-                image = ThumbnailBuilder.ResizeImage(image, width);
-                return image;
+                // The grabbed frame and its full-size copy are disposed once the resized copy is
+                // made.
+                using (Bitmap frame = detector.GetBitmap(StatusDirector.getInstance().selectMovieCaptureFrame()))
+                using (Bitmap image = new Bitmap(frame))
+                {
+                    //リサイズ
+                    return ThumbnailBuilder.ResizeImage(image, width);
+                }
             }
             catch (Exception e)
             {
@@ -277,13 +282,16 @@ namespace JointVideoSound
             }
             finally
             {
-                // If the MediaDetector constructor throws, detector may be null or still hold an
-                // earlier disposed instance here.
-                detector.Dispose();
+                // If the MediaDetector constructor throws, detector is null here: it is cleared
+                // after each disposal.
+                if (detector != null)
+                {
+                    detector.Dispose();
+                    detector = null;
+                }
             }
-            // Reached only after a logged failure; it tries to load the movie path itself as an
-            // image.
-            return new Bitmap(movieFile);
+            // Reached only after a logged failure: a blank thumbnail of the usual 4:3 shape.
+            return new Bitmap(width, width * 3 / 4);
         }
 
         /// <summary>
@@ -307,17 +315,21 @@ namespace JointVideoSound
                 detector = new MediaDetector(movieFile);
                 detector.CurrentTimeFormat = MediaDetector.TimeFormat.Frame;
                 //ビットマップイメージに変換
-                Bitmap image = new Bitmap(detector.GetBitmap(StatusDirector.getInstance().selectMovieCaptureFrame()));
+                // The grabbed frame, its full-size copy and the resized copy are disposed once the
+                // shadowed thumbnail is made.
+                using (Bitmap frame = detector.GetBitmap(StatusDirector.getInstance().selectMovieCaptureFrame()))
+                using (Bitmap image = new Bitmap(frame))
                 //リサイズ
-                image = ThumbnailBuilder.ResizeImage(image, width);
-                //影つきサムネイル作成
-                //影のxy軸へのずれ
-                Point distance = new Point(x, y);
-                Point baseOffset;
-                // The shadow is added after resizing, so blur and offset are in thumbnail pixels
-                // and the result is larger than width.
-                image = ThumbnailBuilder.AppendDropShadow(image, blur, distance, Color.Black, out baseOffset);
-                return image;
+                using (Bitmap resized = ThumbnailBuilder.ResizeImage(image, width))
+                {
+                    //影つきサムネイル作成
+                    //影のxy軸へのずれ
+                    Point distance = new Point(x, y);
+                    Point baseOffset;
+                    // The shadow is added after resizing, so blur and offset are in thumbnail pixels
+                    // and the result is larger than width.
+                    return ThumbnailBuilder.AppendDropShadow(resized, blur, distance, Color.Black, out baseOffset);
+                }
             }
             catch (Exception e)
             {
@@ -325,11 +337,16 @@ namespace JointVideoSound
             }
             finally
             {
-                detector.Dispose();
+                if (detector != null)
+                {
+                    detector.Dispose();
+                    detector = null;
+                }
                 // The pause follows each disposal, slowing consecutive thumbnail builds by 100 ms.
                 Thread.Sleep(100);
             }
-            return new Bitmap(movieFile);
+            // Reached only after a logged failure: a blank thumbnail of the usual 4:3 shape.
+            return new Bitmap(width, width * 3 / 4);
         }
     }
 }

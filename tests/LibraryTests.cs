@@ -80,17 +80,28 @@ namespace JointVideoSound.Tests
             Assert.True(refused.Result);
             Assert.Equal(new[] { "clip1", "clip2" }, w.Movies());
 
-            Drop(clip3);
-            Assert.Equal(new[] { "clip1", "clip2", "clip3" }, w.Movies());
+            // A video whose frame can't be grabbed is listed with a blank thumbnail.
+            string broken = Path.Combine(Path.GetTempPath(), "broken.avi");
+            File.WriteAllText(broken, "no frames");
+            Drop(clip3, broken);
+            Assert.Equal(new[] { "broken", "clip1", "clip2", "clip3" }, w.Movies());
             Assert.True(File.Exists(Path.Combine(ParameterConst.movieFullPath, "clip3.avi")));
             Assert.True(w.On(() => w.Form.dgvMovieList.Rows.Cast<DataGridViewRow>().All(r => r.Cells[0].Value is System.Drawing.Bitmap)));
 
-            w.On(() => w.Form.dgvMovieList.CurrentCell = w.Form.dgvMovieList.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "clip3").Cells[1]);
+            // Only the selected file goes, not another that shares its name without the extension.
+            string sameName = Path.Combine(ParameterConst.movieFullPath, "clip3.mp4");
+            File.Copy(broken, sameName);
+            w.On(() => MovieFileDirector.reload());
+            w.On(() => w.Form.dgvMovieList.CurrentCell = w.Form.dgvMovieList.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value.ToString().EndsWith("clip3.avi")).Cells[1]);
             var confirmed = MainWindowFixture.Answer(DialogResult.Yes);
             w.Raise(w.Form.dgvMovieList, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.True(confirmed.Result);
-            Assert.Equal(new[] { "clip1", "clip2" }, w.Movies());
+            Assert.Equal(new[] { "broken", "clip1", "clip2", "clip3" }, w.Movies());
             Assert.False(File.Exists(Path.Combine(ParameterConst.movieFullPath, "clip3.avi")));
+            Assert.True(File.Exists(sameName));
+            File.Delete(sameName);
+            File.Delete(Path.Combine(ParameterConst.movieFullPath, "broken.avi"));
+            w.On(() => MovieFileDirector.reload());
         }
 
         [Fact]
