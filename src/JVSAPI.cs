@@ -14,12 +14,12 @@ namespace JointVideoSound
         /// </summary>
         public void Play()
         {
-            // PlayStatus 1, 2 and 3 mean stopped, playing and paused; the button toggles between
-            // them, and other values do nothing.
+            // PlayStatus is stopped, playing or paused; the button toggles between them, and other
+            // values do nothing.
             switch (JVSAPIStatus.PlayStatus)
             {
                 //停止
-                case 1:
+                case (int)PlayStatusEnum.r:
                     // With an empty movie list, nothing starts and the state is left unchanged.
                     if (MainManager.JointVideoSound.dgvMovieList.Rows.Count == 0)//動画リスト空
                     {
@@ -33,26 +33,26 @@ namespace JointVideoSound
                     //音楽再生スレッド再スタート
                     JVSAPIAdapter.iTrackBarThreadStart();
                     //韻シート制御
-                    JVSAPIDirector.getInstance().setCurrent(1);
+                    JVSAPIDirector.getInstance().setCurrent((int)PlayStatusEnum.r);
                     // The status passed to setCurrent matches the case it came from.
                     break;
                 //再生
-                case 2:
+                case (int)PlayStatusEnum.p:
                     //動画再生ポーズ
                     JVSAPIAdapter.iPause();
                     //音楽再生スレッド停止
                     JVSAPIAdapter.iTrackBarThreadStop();
                     //韻シート制御
-                    JVSAPIDirector.getInstance().setCurrent(2);
+                    JVSAPIDirector.getInstance().setCurrent((int)PlayStatusEnum.p);
                     break;
                 //一時停止
-                case 3:
+                case (int)PlayStatusEnum.None:
                     //動画再生再開
                     JVSAPIAdapter.iPlayPause();
                     //音楽再生スレッド再開
                     JVSAPIAdapter.iTrackBarThreadStopStart();
                     //韻シート制御
-                    JVSAPIDirector.getInstance().setCurrent(3);
+                    JVSAPIDirector.getInstance().setCurrent((int)PlayStatusEnum.None);
                     break;
                 default:
                     break;
@@ -78,7 +78,7 @@ namespace JointVideoSound
             //音楽再生スレッド再スタート
             JVSAPIAdapter.iTrackBarThreadStart();
             //韻シート制御
-            JVSAPIDirector.getInstance().setCurrent(1);
+            JVSAPIDirector.getInstance().setCurrent((int)PlayStatusEnum.r);
         }
 
         /// <summary>

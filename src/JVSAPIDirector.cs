@@ -58,8 +58,8 @@ namespace JointVideoSound
         public void Back()
         {
             Loggers.Logger.Info("Backトラックします。");
-            // Status 3 is treated as paused; track changes are refused in that state.
-            if (JVSAPIStatus.PlayStatus == 3)
+            // Track changes are refused while paused.
+            if (JVSAPIStatus.PlayStatus == (int)PlayStatusEnum.None)
             {
                 Loggers.Logger.Info("一時停止中です。");
                 return;
@@ -81,7 +81,7 @@ namespace JointVideoSound
         public void Forward()
         {
             Loggers.Logger.Info("Forwardトラックします。");
-            if (JVSAPIStatus.PlayStatus == 3)
+            if (JVSAPIStatus.PlayStatus == (int)PlayStatusEnum.None)
             {
                 Loggers.Logger.Info("一時停止中です。");
                 return;

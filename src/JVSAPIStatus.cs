@@ -12,9 +12,9 @@ namespace JointVideoSound
 
         #region public static int PlayStatus
         /// <summary>
-        /// Static, so every instance shares one play state; it starts at 1.
+        /// Static, so every instance shares one play state; it starts stopped.
         /// </summary>
-        private static int _playStatus = 1;
+        private static int _playStatus = (int)PlayStatusEnum.r;
 
         public static int PlayStatus
         {
@@ -31,8 +31,7 @@ namespace JointVideoSound
         /// </summary>
         public void setCurrent(int statusId)
         {
-            int statusName_ = statusId;
-            switch (statusName_)
+            switch (statusId)
             {
                 case (int)PlayStatusEnum.r:
                     PlayStatus = (int)PlayStatusEnum.p;
@@ -65,8 +64,8 @@ namespace JointVideoSound
 
         #region public void viewShuffleStatus(int status)
         /// <summary>
-        /// Function key slot 0 is shuffle: 0 shows off, 1 shows on, any other value leaves the
-        /// image. Errors are only logged.
+        /// Function key slot 0 is shuffle: off and on show their images, any other value leaves
+        /// the image. Errors are only logged.
         /// </summary>
         public void viewShuffleStatus(int status)
         {
@@ -74,10 +73,10 @@ namespace JointVideoSound
             {
                 switch (status)
                 {
-                    case 0:
+                    case (int)Shuffle.OFF:
                         MainManager.JointVideoSound.gcFunctionKey1.FunctionKeyButtons[0].Image = Resources.shuffle_off;
                         break;
-                    case 1:
+                    case (int)Shuffle.ON:
                         MainManager.JointVideoSound.gcFunctionKey1.FunctionKeyButtons[0].Image = Resources.shuffle_on;
                         break;
                 }
@@ -91,7 +90,7 @@ namespace JointVideoSound
 
         #region public void viewRepeatStatus(int status)
         /// <summary>
-        /// Function key slot 1 is repeat: 1 shows the repeat1 image, not repeat_on, and other
+        /// Function key slot 1 is repeat: on shows the repeat1 image, not repeat_on, and other
         /// values leave the image. Errors are only logged.
         /// </summary>
         public void viewRepeatStatus(int status)
@@ -100,10 +99,10 @@ namespace JointVideoSound
             {
                 switch (status)
                 {
-                    case 0:
+                    case (int)Repeat.OFF:
                         MainManager.JointVideoSound.gcFunctionKey1.FunctionKeyButtons[1].Image = Resources.repeat_off;
                         break;
-                    case 1:
+                    case (int)Repeat.ON:
                         MainManager.JointVideoSound.gcFunctionKey1.FunctionKeyButtons[1].Image = Resources.repeat1;
                         break;
                 }

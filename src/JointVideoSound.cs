@@ -515,8 +515,8 @@ namespace JointVideoSound
         {
             try
             {
-                // Only this key code pauses and resumes playback.
-                if (e.nKeyCode == 91)
+                // Only the left Windows key pauses and resumes playback.
+                if (e.nKeyCode == (int)Keys.LWin)
                 {
                     axWmp.Ctlcontrols.pause();
                     axWmp.Ctlcontrols.play();

@@ -50,10 +50,10 @@ namespace JointVideoSound
             // screen, so the taskbar is excluded and a second monitor gives its own width.
             var workingArea = Screen.GetWorkingArea(MainManager.JointVideoSound); //作業領域(タスクバーを除いた領域)
             Displaywidth = workingArea.Width;
-            // 372 matches the movie list width set in setDgvMovieList, so the right-hand panel is
-            // left exactly wide enough for that grid. Example: a 1920-pixel working area gives a
-            // splitter distance of 1548.
-            packageDisplayWitdth = Displaywidth - 372;
+            // The movie list width set in setDgvMovieList, so the right-hand panel is left exactly
+            // wide enough for that grid. Example: a 1920-pixel working area gives a splitter
+            // distance of 1548.
+            packageDisplayWitdth = Displaywidth - LayoutProperty.DgvMovieWidth;
             MainManager.JointVideoSound.spUpper.SplitterDistance = (int)packageDisplayWitdth;
             // The height is taken from the same working area as the width, so the taskbar is left
             // out and the form's own monitor gives its height.
@@ -117,18 +117,17 @@ namespace JointVideoSound
             MainManager.JointVideoSound.dgvMovieList.Columns[MovieColumnName.Title.ToString()].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             // Setting NullValue to null shows an empty cell instead of the default broken-image
             // icon for rows that have no thumbnail.
-            DataGridViewImageColumn dm = (DataGridViewImageColumn)MainManager.JointVideoSound.dgvMovieList.Columns[MovieColumnName.Image.ToString()];
-            dm.DefaultCellStyle.NullValue = null;
+            MainManager.JointVideoSound.dgvMovieList.Columns[MovieColumnName.Image.ToString()].DefaultCellStyle.NullValue = null;
             MainManager.JointVideoSound.dgvMovieList.RowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(238, 239, 247);
             MainManager.JointVideoSound.dgvMovieList.DefaultCellStyle.SelectionBackColor = LayoutProperty.DgvMovieActiveColor;
             MainManager.JointVideoSound.dgvMovieList.DefaultCellStyle.SelectionForeColor = Color.White;
             MainManager.JointVideoSound.dgvMovieList.DefaultCellStyle.ForeColor = Color.Black;
-            // This 372 must stay equal to the width reserved in setLayout. 170 + 180 for the two
-            // columns leaves the rest for borders and the scrollbar.
-            MainManager.JointVideoSound.dgvMovieList.Width = 372;
-            MainManager.JointVideoSound.dgvMovieList.RowTemplate.Height = 120;
-            MainManager.JointVideoSound.dgvMovieList.Columns[MovieColumnName.Image.ToString()].Width = 170;
-            MainManager.JointVideoSound.dgvMovieList.Columns[MovieColumnName.Title.ToString()].Width = 180;
+            // The same width is reserved in setLayout. The two columns leave the rest for borders
+            // and the scrollbar.
+            MainManager.JointVideoSound.dgvMovieList.Width = LayoutProperty.DgvMovieWidth;
+            MainManager.JointVideoSound.dgvMovieList.RowTemplate.Height = LayoutProperty.DgvMovieRowHeight;
+            MainManager.JointVideoSound.dgvMovieList.Columns[MovieColumnName.Image.ToString()].Width = LayoutProperty.DgvMovieColumunImageWidth;
+            MainManager.JointVideoSound.dgvMovieList.Columns[MovieColumnName.Title.ToString()].Width = LayoutProperty.DgvMovieColumunTitleWidth;
         }
 
         /// <summary>
@@ -139,14 +138,13 @@ namespace JointVideoSound
             MainManager.JointVideoSound.dgvLibrary.RowsDefaultCellStyle.BackColor = LayoutProperty.DgvLibraryRowsBackColor;
             MainManager.JointVideoSound.dgvLibrary.DefaultCellStyle.SelectionBackColor = LayoutProperty.DgvMovieActiveColor;
             MainManager.JointVideoSound.dgvLibrary.DefaultCellStyle.ForeColor = Color.Black;
-            DataGridViewImageColumn dl = (DataGridViewImageColumn)MainManager.JointVideoSound.dgvLibrary.Columns[LibraryColumnName.LibraryIcon.ToString()];
-            dl.DefaultCellStyle.NullValue = null;
+            MainManager.JointVideoSound.dgvLibrary.Columns[LibraryColumnName.LibraryIcon.ToString()].DefaultCellStyle.NullValue = null;
             // The grid and its last column are made as wide as the whole screen, so the text
             // column fills any visible width and no empty area remains to its right.
             MainManager.JointVideoSound.dgvLibrary.Width = Screen.GetBounds(MainManager.JointVideoSound).Width;
-            MainManager.JointVideoSound.dgvLibrary.RowTemplate.Height = 19;
-            MainManager.JointVideoSound.dgvLibrary.Columns[LibraryColumnName.LibraryBlank.ToString()].Width = 10;
-            MainManager.JointVideoSound.dgvLibrary.Columns[LibraryColumnName.LibraryIcon.ToString()].Width = 20;
+            MainManager.JointVideoSound.dgvLibrary.RowTemplate.Height = LayoutProperty.DgvLibraryRowHeight;
+            MainManager.JointVideoSound.dgvLibrary.Columns[LibraryColumnName.LibraryBlank.ToString()].Width = LayoutProperty.DgvLibraryBlankWidth;
+            MainManager.JointVideoSound.dgvLibrary.Columns[LibraryColumnName.LibraryIcon.ToString()].Width = LayoutProperty.DgvLibraryIconWidth;
             MainManager.JointVideoSound.dgvLibrary.Columns[LibraryColumnName.LibraryMusic.ToString()].Width = Screen.GetBounds(MainManager.JointVideoSound).Width;
         }
 
@@ -159,12 +157,11 @@ namespace JointVideoSound
             MainManager.JointVideoSound.dgvPlaylist.DefaultCellStyle.SelectionBackColor =  LayoutProperty.DgvMovieActiveColor;
             MainManager.JointVideoSound.dgvPlaylist.DefaultCellStyle.ForeColor = Color.FromArgb(67,78,84);
             
-            DataGridViewImageColumn dp = (DataGridViewImageColumn)MainManager.JointVideoSound.dgvPlaylist.Columns[PlayListColumnName.PlayListIcon.ToString()];
-            dp.DefaultCellStyle.NullValue = null;
+            MainManager.JointVideoSound.dgvPlaylist.Columns[PlayListColumnName.PlayListIcon.ToString()].DefaultCellStyle.NullValue = null;
             MainManager.JointVideoSound.dgvPlaylist.Width = Screen.GetBounds(MainManager.JointVideoSound).Width;
-            MainManager.JointVideoSound.dgvPlaylist.RowTemplate.Height = 19;
-            MainManager.JointVideoSound.dgvPlaylist.Columns[PlayListColumnName.PlayListBlank.ToString()].Width = 10;
-            MainManager.JointVideoSound.dgvPlaylist.Columns[PlayListColumnName.PlayListIcon.ToString()].Width = 20;
+            MainManager.JointVideoSound.dgvPlaylist.RowTemplate.Height = LayoutProperty.DgvLibraryRowHeight;
+            MainManager.JointVideoSound.dgvPlaylist.Columns[PlayListColumnName.PlayListBlank.ToString()].Width = LayoutProperty.DgvLibraryBlankWidth;
+            MainManager.JointVideoSound.dgvPlaylist.Columns[PlayListColumnName.PlayListIcon.ToString()].Width = LayoutProperty.DgvLibraryIconWidth;
             MainManager.JointVideoSound.dgvPlaylist.Columns[PlayListColumnName.PlayListMusic.ToString()].Width = Screen.GetBounds(MainManager.JointVideoSound).Width;
             // Column 2 is the music column, addressed by index here, so its header is renamed to
             // the library label.
@@ -210,16 +207,15 @@ namespace JointVideoSound
             MainManager.JointVideoSound.dgvMusicList.DefaultCellStyle.SelectionBackColor = LayoutProperty.DgvMusicSelectionBackColor;
             MainManager.JointVideoSound.dgvMusicList.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.White;
             MainManager.JointVideoSound.dgvMusicList.DefaultCellStyle.ForeColor = Color.Black;
-            DataGridViewImageColumn d = (DataGridViewImageColumn)MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicIcon.ToString()];
-            d.DefaultCellStyle.NullValue = null;
-            MainManager.JointVideoSound.dgvMusicList.RowTemplate.Height = 17;
-            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicIcon.ToString()].Width = 20;
-            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicTitle.ToString()].Width = 250;
-            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicTime.ToString()].Width = 70;
-            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicArtist.ToString()].Width = 250;
-            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicAlbum.ToString()].Width = 250;
-            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicGenre.ToString()].Width = 100;
-            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicPlayCount.ToString()].Width = 100;
+            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicIcon.ToString()].DefaultCellStyle.NullValue = null;
+            MainManager.JointVideoSound.dgvMusicList.RowTemplate.Height = LayoutProperty.DgvMusicRowHeight;
+            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicIcon.ToString()].Width = LayoutProperty.DgvMusicColumnIcon;
+            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicTitle.ToString()].Width = LayoutProperty.DgvMusicColumnTitle;
+            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicTime.ToString()].Width = LayoutProperty.DgvMusicColumnTime;
+            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicArtist.ToString()].Width = LayoutProperty.DgvMusicColumnArtist;
+            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicAlbum.ToString()].Width = LayoutProperty.DgvMusicColumnAlbum;
+            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicGenre.ToString()].Width = LayoutProperty.DgvMusicColumnGunre;
+            MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicPlayCount.ToString()].Width = LayoutProperty.DgvMusicColumnPlayCount;
             // The dummy last column is screen-wide so the striped rows fill the grid past the real
             // columns.
             MainManager.JointVideoSound.dgvMusicList.Columns[MusicColumnName.MusicDammy.ToString()].Width = Screen.GetBounds(MainManager.JointVideoSound).Width;
@@ -231,8 +227,8 @@ namespace JointVideoSound
         public void setVolumeBar()
         {
             MainManager.JointVideoSound.tbVolume.TickStyle = TickStyle.None;
-            MainManager.JointVideoSound.tbVolume.Minimum = 0;
-            MainManager.JointVideoSound.tbVolume.Maximum = 100;
+            MainManager.JointVideoSound.tbVolume.Minimum = LayoutProperty.VolumeBarMinimum;
+            MainManager.JointVideoSound.tbVolume.Maximum = LayoutProperty.VolumeBarMiximum;
             // The slider takes its start value from the iTunes volume, so the bar matches the
             // library player on start. That value must fall in the 0-100 range set above, or
             // assigning it throws.

@@ -238,55 +238,55 @@ namespace JointVideoSound
         {
 
             //ライブラリは除く
-            if (name.Equals("ライブラリ"))
+            if (name.Equals(ParameterConst.plLibrary))
             {
                 return false;
             }
 
             //ムービーは除く
-            if (name.Equals("ムービー"))
+            if (name.Equals(ParameterConst.plMovie))
             {
                 return false;
             }
 
             //テレビ番組は除く
-            if (name.Equals("テレビ番組"))
+            if (name.Equals(ParameterConst.plTV))
             {
                 return false;
             }
 
             //Podcastは除く
-            if (name.Equals("Podcast"))
+            if (name.Equals(ParameterConst.plPodCast))
             {
                 return false;
             }
 
             //ラジオは除く
-            if (name.Equals("ラジオ"))
+            if (name.Equals(ParameterConst.plRadio))
             {
                 return false;
             }
 
             //iTunes Uは除く
-            if (name.Replace("\u00A0", "") == "iTunes U".Replace(" ", ""))
+            if (name.Replace("\u00A0", "") == ParameterConst.pliTunesU.Replace(" ", ""))
             {
                 return false;
             }
 
             //ブックは除く
-            if (name.Equals("ブック"))
+            if (name.Equals(ParameterConst.plBook))
             {
                 return false;
             }
 
             //Appは除く
-            if (name.Equals("App"))
+            if (name.Equals(ParameterConst.plApp))
             {
                 return false;
             }
 
             //着信音は除く
-            if (name.Equals("着信音"))
+            if (name.Equals(ParameterConst.plRecieveSound))
             {
                 return false;
             }

@@ -184,14 +184,14 @@ namespace JointVideoSound
             try
             {
                 //繰り返し再生の場合
-                if (status == 0)
+                if (status == (int)Repeat.OFF)
                 {
                     string query = "update " + TableName.Status + " set status = 1 where id = 'RepeatStatus' ";
                     command = new SQLiteCommand(query, DBFactory.Conn);
                     command.ExecuteNonQuery();
                 }
                 //繰り返し停止の場合
-                if (status == 1)
+                if (status == (int)Repeat.ON)
                 {
                     string query = "update " + TableName.Status + " set status = 0 where id = 'RepeatStatus' ";
                     command = new SQLiteCommand(query, DBFactory.Conn);
@@ -239,7 +239,7 @@ namespace JointVideoSound
             try
             {
                 //シャッフル可能にする場合
-                if (status == 0)
+                if (status == (int)Shuffle.OFF)
                 {
                     string query = "update " + TableName.Status + " set status = 1 where id = 'ShuffleStatus' ";
                     command = new SQLiteCommand(query, DBFactory.Conn);
