@@ -13,8 +13,7 @@ namespace JointVideoSound
                 return value;
             }
             // Doubling single quotes is the SQL literal escape; e.g. O'Brien becomes O''Brien.
-            string buf = value.Replace("'", "''");
-            return buf;
+            return value.Replace("'", "''");
         }
 
         /// <summary>

@@ -87,11 +87,7 @@ namespace JointVideoSound
             {
                 return null;
             }
-            FileInfo fileInfo = new FileInfo(file);
-
-            String extension = fileInfo.Extension;
-
-            return extension;
+            return new FileInfo(file).Extension;
         }
 
         /// <summary>
@@ -99,16 +95,12 @@ namespace JointVideoSound
         /// </summary>
         public static Boolean isExist(String file)
         {
-            Boolean kantei = false;
-
             if (file == null)
             {
                 return false;
             }
 
-            kantei = File.Exists(file);
-
-            return kantei;
+            return File.Exists(file);
 
         }
     }

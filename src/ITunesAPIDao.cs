@@ -39,8 +39,7 @@ namespace JointVideoSound
         public int getMusicCount()
         {
             tracks = ITunesAPIFactory.getITunesApp().LibraryPlaylist.Tracks;
-            int musiccount = tracks.Count;
-            return musiccount;
+            return tracks.Count;
         }
     }
 }

@@ -5,10 +5,10 @@ namespace JointVideoSound
 
         #region -- Static - Field --
         //選択中レコードのインデックス
-        private static int _musicRow = -0;
+        private static int _musicRow = 0;
 
         //選択中レコードcellValue（SeqNo）
-        private static int _selectedMusicRow = -0;
+        private static int _selectedMusicRow = 0;
 
         //選択した曲のpersistentID
         private static string _selectedMusicName;

@@ -127,9 +127,9 @@ namespace JointVideoSound
                 // is ended directly.
                 JointVideoSoundController.getInstance().ApplicationExit();
             }
-            catch (Exception Exception)
+            catch (Exception exception)
             {
-                Loggers.Logger.Error(Exception);
+                Loggers.Logger.Error(exception);
                 LicenseRegistForm.Lrform.Close();
                 Environment.Exit(0);
             }
@@ -146,13 +146,11 @@ namespace JointVideoSound
             {
                 if (MainManager.JointVideoSound != null)
                 {
-                    int width = this.Width;
-
-                    // The division is integer arithmetic, done before the result becomes a double.
-                    // For example, a width of 1494 and a button width of 532 give 747 - 266 = 481.
-                    // This keeps the play window button horizontally centred at a fixed top of 6.
-                    double x = width / 2 - MainManager.JointVideoSound.gbtPlayWindow.Width / 2;
-                    MainManager.JointVideoSound.gbtPlayWindow.Location = new System.Drawing.Point((Int32)x, 6);
+                    // The division is integer arithmetic. For example, a width of 1494 and a button
+                    // width of 532 give 747 - 266 = 481. This keeps the play window button
+                    // horizontally centred at a fixed top of 6.
+                    int x = this.Width / 2 - MainManager.JointVideoSound.gbtPlayWindow.Width / 2;
+                    MainManager.JointVideoSound.gbtPlayWindow.Location = new System.Drawing.Point(x, 6);
 
                 }
             }
@@ -568,7 +566,7 @@ namespace JointVideoSound
             try
             {
                 gCancelClick = false;
-                msg = string.Format("動画をインポートしています。しばらくお待ち下さい...");
+                msg = "動画をインポートしています。しばらくお待ち下さい...";
 
                 String[] files = (String[])e.Data.GetData(DataFormats.FileDrop);
                 // The worker is started before the modal dialog is created. ShowDialog then blocks
@@ -633,10 +631,7 @@ namespace JointVideoSound
                         MovieFileDirector.add(files[i]);
 
                         //一覧に表示
-                        MovieDelegate setMov = new MovieDelegate(setMovie);
-                        Object[] fileArray = new Object[1];
-                        fileArray[0] = files[i];
-                        this.Invoke(setMov, fileArray);
+                        this.Invoke(new MovieDelegate(setMovie), files[i]);
                     }
                 }
 
@@ -840,7 +835,7 @@ namespace JointVideoSound
                 }
 
                 bgwPlayListChange.RunWorkerAsync();
-                msg = string.Format("ライブラリの音楽を表示しています。しばらくお待ち下さい...");
+                msg = "ライブラリの音楽を表示しています。しばらくお待ち下さい...";
                 gFrmNwDing = new SearchDialog(this.msg, false, true, this.bgwPlayListChange);
                 gFrmNwDing.ShowDialog(this);
 
@@ -1270,7 +1265,7 @@ namespace JointVideoSound
                 // The search worker is started before the dialog exists. Its DoWork pauses first
                 // so this method can assign gFrmNwDing and call ShowDialog.
                 bgwGetData.RunWorkerAsync();
-                msg = string.Format("検索しています。しばらくお待ち下さい...");
+                msg = "検索しています。しばらくお待ち下さい...";
                 gFrmNwDing = new SearchDialog(this.msg, false, true, this.bgwGetData);
                 gFrmNwDing.ShowDialog(this);
 

@@ -30,10 +30,7 @@ namespace JointVideoSound
 
         private void btCancel_Click(object sender, EventArgs e)
         {
-            if (this != null)
-            {
-                this.Close();
-            }
+            this.Close();
         }
 
         /// <summary>
@@ -52,7 +49,7 @@ namespace JointVideoSound
                     this.result = MessageBox.Show("1~500までの間を指定してください。" + Environment.NewLine + Environment.NewLine, "Joint Video Sound", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                string sStatusMessage = string.Format("動画情報をリロードしています...");
+                string sStatusMessage = "動画情報をリロードしています...";
                 // The worker may start before the dialog exists: RunWorkerCompleted is posted to
                 // this UI thread, so it runs only once ShowDialog pumps messages, by which time
                 // gFrmNwDing is set.
@@ -72,10 +69,7 @@ namespace JointVideoSound
             {
                 if (e.KeyCode == Keys.Escape)
                 {
-                    if (this != null)
-                    {
-                        this.Close();
-                    }
+                    this.Close();
                     return;
                 }
 
@@ -88,7 +82,7 @@ namespace JointVideoSound
                         this.result = MessageBox.Show("1~500までの間を指定してください。" + Environment.NewLine + Environment.NewLine, "Joint Video Sound", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
-                    string sStatusMessage = string.Format("動画情報をリロードしています...");
+                    string sStatusMessage = "動画情報をリロードしています...";
                     backgroundWorker1.RunWorkerAsync();
                     this.gFrmNwDing = new SearchDialog(sStatusMessage, false, true, backgroundWorker1);
                     this.gFrmNwDing.ShowDialog(this);
@@ -180,10 +174,7 @@ namespace JointVideoSound
         {
             if (e.KeyCode == Keys.Escape)
             {
-                if (this != null)
-                {
-                    this.Close();
-                }
+                this.Close();
             }
         }
 
@@ -191,10 +182,7 @@ namespace JointVideoSound
         {
             if (e.KeyCode == Keys.Escape)
             {
-                if (this != null)
-                {
-                    this.Close();
-                }
+                this.Close();
             }
         }
 
@@ -202,10 +190,7 @@ namespace JointVideoSound
         {
             if (e.KeyCode == Keys.Escape)
             {
-                if (this != null)
-                {
-                    this.Close();
-                }
+                this.Close();
             }
         }
     }

@@ -224,7 +224,7 @@ namespace JointVideoSound
             //保存用の画像サイズ
             int dw = width;
             //保存用の画像サイズからアスペクト比を維持した時の高さを算出する
-            int dh = (int)(image.Height * ((double)dw / (double)image.Width));
+            int dh = (int)(image.Height * ((double)dw / image.Width));
 
             //出力用のビットマップ
             Bitmap dimg = new Bitmap(dw, dh);

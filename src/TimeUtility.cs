@@ -11,11 +11,10 @@ namespace JointVideoSound
         /// <returns>00:00フォーマット文字列</returns>
         public static String MinToTime(int min)
         {
-            int length = 0;
             // An hour or more keeps the hour part: 3725 gives "01:02:05"; less gives "mm:ss".
             TimeSpan ts = new TimeSpan(0, 0, min);
             String str = ts.ToString();
-            length = str.Length;
+            int length = str.Length;
             // Kept for short strings, though TimeSpan output is always at least 8 characters here.
             if (length < 4 || ts.TotalHours >= 1)
             {
@@ -33,12 +32,10 @@ namespace JointVideoSound
         /// <returns>00:00フォーマット文字列</returns>
         public static String MinToTime(double min)
         {
-            int length = 0;
             // Fractional seconds are truncated, so 59.9 shows as "00:59".
-            int currentMin = (int)min;
-            TimeSpan ts = new TimeSpan(0, 0, currentMin);
+            TimeSpan ts = new TimeSpan(0, 0, (int)min);
             String str = ts.ToString();
-            length = str.Length;
+            int length = str.Length;
             if (length < 4 || ts.TotalHours >= 1)
             {
                 return str;
