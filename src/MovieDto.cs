@@ -55,8 +55,8 @@ namespace JointVideoSound
         }
 
         /// <summary>
-        /// Used as the key for removal, so two files differing only in extension share one key and
-        /// are both removed.
+        /// Used as the key for the duplicate-name check, so two files differing only in extension
+        /// share one key.
         /// </summary>
         public string FileNameWithoutExtention
         {
