@@ -129,9 +129,8 @@ namespace JointVideoSound
         public static void iBackTrack()
         {
             
-            // Row MusicRow and the row above it must exist, so the row minus one branch below
-            // never indexes before the first row.
-            if (JVSAPICurrentProperty.MusicRow >= 1 && MainManager.JointVideoSound.dgvMusicList.RowCount > JVSAPICurrentProperty.MusicRow)
+            // Row MusicRow must exist; the row minus one branch below also needs the row above it.
+            if (MainManager.JointVideoSound.dgvMusicList.RowCount > JVSAPICurrentProperty.MusicRow)
             {
                 //曲再生開始から3秒以上経てば、先頭から再生
                 if (ITunesAPIFactory.getITunesApp().PlayerPosition > 3)
@@ -149,7 +148,7 @@ namespace JointVideoSound
                 }
             
                 //3秒以内であれば、１つ上の楽曲に戻る
-                else
+                else if (JVSAPICurrentProperty.MusicRow >= 1)
                 {
                     //現在選択された行をイコライザ画像を外す
                     MainManager.JointVideoSound.dgvMusicList.Rows[JVSAPICurrentProperty.MusicRow].Cells[0].Value = null;

@@ -91,6 +91,10 @@ namespace JointVideoSound.Tests
             PlayRow(0);
             w.On(() => w.Form.gbtBack.PerformClick());
             Assert.Equal("Morning Light", iTunes.CurrentTrack.Name);
+            iTunes.PlayerPosition = 5;
+            w.On(() => w.Form.gbtBack.PerformClick());
+            Assert.Equal("Morning Light", iTunes.CurrentTrack.Name);
+            Assert.True(iTunes.PlayerPosition < 3);
             PlayRow(3);
             w.On(() => w.Form.gbtNext.PerformClick());
             Assert.Equal("Silent Snow", iTunes.CurrentTrack.Name);
