@@ -65,9 +65,8 @@ namespace JointVideoSound
                 return;
             }
 
-            // Row 0 is the first track, so within 3 seconds there is nothing earlier to move to;
-            // past them Back restarts it, as on any other row.
-            if (JVSAPICurrentProperty.MusicRow == 0 && ITunesAPIFactory.getITunesApp().PlayerPosition <= 3)
+            // Row 0 is the first track, so there is nothing earlier to move to.
+            if (JVSAPICurrentProperty.MusicRow == 0)
             {
                 Loggers.Logger.Info("リスト最初の曲の為次の曲は再生できません。");
                 return;

@@ -94,7 +94,7 @@ namespace JointVideoSound.Tests
             iTunes.PlayerPosition = 5;
             w.On(() => w.Form.gbtBack.PerformClick());
             Assert.Equal("Morning Light", iTunes.CurrentTrack.Name);
-            Assert.True(iTunes.PlayerPosition < 3);
+            Assert.True(iTunes.PlayerPosition >= 5);
             PlayRow(3);
             w.On(() => w.Form.gbtNext.PerformClick());
             Assert.Equal("Silent Snow", iTunes.CurrentTrack.Name);
